@@ -402,6 +402,19 @@ namespace ELSARIA.EasyList.General.Helpers.EventScheduler {
         }
 
         private void OnExecuteTask(object sender, EventArgs e) {
+            if (lstTasks.SelectedItems.Count < 1) {
+                MessageBox.Show("Schedule not found !");
+                return;
+            }
+            ExecuteTask(Scheduler.GetSchedule(lstTasks.SelectedItems[0].Text));
+        }
+
+        private void OnDeleteTask(object sender, EventArgs e) {
+            if (lstTasks.SelectedItems.Count < 1) {
+                MessageBox.Show("Schedule not found !");
+                return;
+            }
+            Scheduler.RemoveSchedule(lstTasks.SelectedItems[0].Text);
         }
 
         private delegate void ExecuteTaskDelegate(Schedule s);

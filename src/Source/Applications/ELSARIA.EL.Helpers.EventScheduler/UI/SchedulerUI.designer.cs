@@ -225,6 +225,7 @@ namespace ELSARIA.EasyList.General.Helpers.EventScheduler
             this.DeleteToolStripMenuItem.Name = "DeleteToolStripMenuItem";
             this.DeleteToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
             this.DeleteToolStripMenuItem.Text = "&Delete task";
+            this.DeleteToolStripMenuItem.Click += new System.EventHandler(this.OnDeleteTask);
             // 
             // lblTitleListPane
             // 
@@ -236,6 +237,7 @@ namespace ELSARIA.EasyList.General.Helpers.EventScheduler
             this.lblTitleListPane.Size = new System.Drawing.Size(185, 25);
             this.lblTitleListPane.TabIndex = 3;
             this.lblTitleListPane.Text = "Scheduled Tasks";
+            this.lblTitleListPane.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lblTitleListPane_MouseDown);
             // 
             // panelTask
             // 
@@ -266,6 +268,7 @@ namespace ELSARIA.EasyList.General.Helpers.EventScheduler
             this.panelTask.Rounded = true;
             this.panelTask.Size = new System.Drawing.Size(438, 408);
             this.panelTask.TabIndex = 30;
+            this.panelTask.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panelTask_MouseDown);
             // 
             // TableLayoutPanel
             // 
@@ -312,6 +315,7 @@ namespace ELSARIA.EasyList.General.Helpers.EventScheduler
             this.TableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
             this.TableLayoutPanel.Size = new System.Drawing.Size(413, 354);
             this.TableLayoutPanel.TabIndex = 14;
+            this.TableLayoutPanel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TableLayoutPanel_MouseDown);
             // 
             // cmbPostAction
             // 
@@ -434,6 +438,7 @@ namespace ELSARIA.EasyList.General.Helpers.EventScheduler
             this.cmbType.Name = "cmbType";
             this.cmbType.Size = new System.Drawing.Size(223, 21);
             this.cmbType.TabIndex = 3;
+            this.cmbType.SelectedIndexChanged += new System.EventHandler(this.cmbType_SelectedIndexChanged);
             // 
             // txtName
             // 
@@ -493,6 +498,7 @@ namespace ELSARIA.EasyList.General.Helpers.EventScheduler
             this.dtBeginValidTime.ShowUpDown = true;
             this.dtBeginValidTime.Size = new System.Drawing.Size(131, 20);
             this.dtBeginValidTime.TabIndex = 7;
+            this.dtBeginValidTime.ValueChanged += new System.EventHandler(this.dtBeginValidTime_ValueChanged);
             // 
             // Action
             // 
@@ -565,6 +571,7 @@ namespace ELSARIA.EasyList.General.Helpers.EventScheduler
             this.lblTitleDetailsPane.Size = new System.Drawing.Size(138, 25);
             this.lblTitleDetailsPane.TabIndex = 3;
             this.lblTitleDetailsPane.Text = "Task details";
+            this.lblTitleDetailsPane.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lblTitleDetailsPane_MouseDown);
             // 
             // SchedulerUI
             // 
