@@ -81,6 +81,30 @@ namespace Dna2.Forms
             }
         }
 
+        /// <summary>
+        /// A FolderNameEditor that browses with FolderBrowserDialog (Mono's own browser is not implemented)
+        /// </summary>
+        private class FolderEditor : FolderNameEditor
+        {
+            public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
+            {
+                using (var dialog = new FolderBrowserDialog { SelectedPath = value as string })
+                    return dialog.ShowDialog() == DialogResult.OK ? dialog.SelectedPath : value;
+            }
+        }
+
+        /// <summary>
+        /// A FileNameEditor that browses with OpenFileDialog (Mono's own EditValue is not implemented)
+        /// </summary>
+        private class FileEditor : FileNameEditor
+        {
+            public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
+            {
+                using (var dialog = new OpenFileDialog { FileName = value as string, CheckFileExists = false })
+                    return dialog.ShowDialog() == DialogResult.OK ? dialog.FileName : value;
+            }
+        }
+
         private class ItemDescriptor : PropertyDescriptor
         {
             private readonly CustomProperty m_item;
@@ -106,9 +130,9 @@ namespace Dna2.Forms
                 if (m_item.CustomEditor != null)
                     return m_item.CustomEditor;
                 if (m_item.UseFolderBrowser)
-                    return new FolderNameEditor();
+                    return new FolderEditor();
                 if (m_item.UseFileNameBrowser)
-                    return new FileNameEditor();
+                    return new FileEditor();
                 return base.GetEditor(editorBaseType);
             }
         }

@@ -1,0 +1,219 @@
+using ELSARIA.EasyList.General.Components.UI;
+using ELSARIA.EasyList.General.Helpers.EventScheduler;
+using SchedulerExample;
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+using System.Drawing.Design;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using System.Windows.Forms.Design;
+using Xunit;
+
+namespace EventScheduler.Tests {
+    /// <summary>
+    /// Drives the dialog as a user would, opened through SchedulerUI.ShowSchedules() with the example's actions,
+    /// on the one thread that owns it
+    /// </summary>
+    public class SchedulerUITests {
+
+        private static readonly BlockingCollection<Action> s_work = new BlockingCollection<Action>();
+        private static readonly string s_temp = Path.GetTempPath();
+
+        static SchedulerUITests() {
+            Program.RegisterActions();
+            var thread = new Thread(() => { foreach (Action work in s_work.GetConsumingEnumerable()) work(); });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
+        /// <summary>
+        /// Opens the dialog and runs one step each time the message loop of the dialog open then is idle; closes it after the last
+        /// </summary>
+        private static void Drive(params Action<SchedulerUI>[] steps) {
+            Exception error = null;
+            var done = new ManualResetEventSlim();
+            var queue = new Queue<Action<SchedulerUI>>(steps.Concat(new Action<SchedulerUI>[] { ui => ui.Close() }));
+            EventHandler idle = (sender, e) => {
+                SchedulerUI ui = Application.OpenForms.OfType<SchedulerUI>().FirstOrDefault();
+                if (ui == null || queue.Count == 0)
+                    return;
+                try {
+                    queue.Dequeue()(ui);
+                }
+                catch (Exception ex) {
+                    error = error ?? ex;
+                    queue.Clear();
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                        form.Close();
+                }
+                ui.BeginInvoke(new Action(() => { }));
+            };
+            s_work.Add(() => {
+                Application.Idle += idle;
+                try {
+                    SchedulerUI.ShowSchedules();
+                }
+                finally {
+                    Application.Idle -= idle;
+                    done.Set();
+                }
+            });
+            Assert.True(done.Wait(TimeSpan.FromMinutes(1)), "the dialog did not close");
+            if (error != null)
+                ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        private static void AddTask(SchedulerUI ui, string name, int type) {
+            ui.InsertToolStripMenuItem.PerformClick();
+            ui.txtName.Text = name;
+            ui.cmbType.SelectedIndex = type;
+            ui.btnUpdate.PerformClick();
+        }
+
+        private static ListViewItem Select(SchedulerUI ui, string name) {
+            foreach (ListViewItem item in ui.lstTasks.Items)
+                item.Selected = item.Text == name;
+            return ui.lstTasks.SelectedItems.Cast<ListViewItem>().SingleOrDefault();
+        }
+
+        /// <summary>
+        /// Closes the message box open now and returns its text (Mono's MessageBox keeps it in msgbox_text)
+        /// </summary>
+        private static string CloseMessageBox() {
+            Form box = Application.OpenForms.Cast<Form>().Last();
+            box.Close();
+            return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+        }
+
+        [Fact]
+        public void NewTaskIsListedWithItsTypeAndNextRun() {
+            Drive(ui => AddTask(ui, "Listed", 2),
+                ui => {
+                    ListViewItem item = Select(ui, "Listed");
+                    Schedule sc = Scheduler.GetSchedule("Listed");
+                    Assert.True(ui.panelTasks.Visible);
+                    Assert.Equal("Daily", item.SubItems[1].Text);
+                    Assert.Equal("", item.SubItems[2].Text);
+                    Assert.Equal(sc.StartTime, sc.NextInvokeTime);
+                    Assert.Equal(sc.NextInvokeTime.ToString("dd/MM/yy HH:mm:ss"), item.SubItems[3].Text);
+                });
+        }
+
+        [Fact]
+        public void EmptyOrHeldNameIsRefusedAndCancelGoesBack() {
+            Drive(ui => AddTask(ui, "  ", 0),
+                ui => Assert.Equal("Please insert a valid name for the task!", CloseMessageBox()),
+                ui => Assert.True(ui.panelTask.Visible),
+                ui => AddTask(ui, "Twice", 0),
+                ui => AddTask(ui, "Twice", 0),
+                ui => Assert.Equal("A task named 'Twice' already exists!", CloseMessageBox()),
+                ui => {
+                    Assert.Single(ui.lstTasks.Items.Cast<ListViewItem>(), i => i.Text == "Twice");
+                    ui.btnBack.PerformClick();
+                    Assert.True(ui.panelTasks.Visible);
+                    Assert.False(ui.panelTask.Visible);
+                });
+        }
+
+        [Fact]
+        public void ScheduleTypeEnablesItsFields() {
+            Drive(ui => ui.InsertToolStripMenuItem.PerformClick(),
+                ui => {
+                    for (int type = 4; type >= 0; type--) {
+                        ui.cmbType.SelectedIndex = type;
+                        Assert.Equal(type == 1 || type == 2, ui.chklstSelectedDays.Enabled);
+                        Assert.Equal(type == 1, ui.dtBeginValidTime.Enabled);
+                        Assert.Equal(type == 1, ui.dtInterval.Visible);
+                    }
+                    // Mono raises ValueChanged when the time changes, not when the check box does
+                    ui.dtBeginValidTime.Checked = false;
+                    ui.dtBeginValidTime.Value = ui.dtBeginValidTime.Value.AddMinutes(1);
+                    Assert.False(ui.dtEndValidTime.Enabled);
+                    ui.dtBeginValidTime.Checked = true;
+                    ui.dtBeginValidTime.Value = ui.dtBeginValidTime.Value.AddMinutes(1);
+                    Assert.True(ui.dtEndValidTime.Enabled);
+                    ui.btnBack.PerformClick();
+                });
+        }
+
+        [Fact]
+        public void EditKeepsLastRunAndNeedsASelection() {
+            Drive(ui => AddTask(ui, "Edited", 0),
+                ui => { Select(ui, "Edited"); ui.ExecuteTaskToolStripMenuItem.PerformClick(); },
+                ui => { Select(ui, "Edited"); ui.ShowToolStripMenuItem.PerformClick(); },
+                ui => {
+                    Assert.Equal("Edited", ui.txtName.Text);
+                    ui.cmbType.SelectedIndex = 3;
+                    ui.btnUpdate.PerformClick();
+                },
+                ui => {
+                    Schedule sc = Scheduler.GetSchedule("Edited");
+                    ListViewItem item = Select(ui, "Edited");
+                    Assert.IsType<WeeklySchedule>(sc);
+                    Assert.NotEqual(new DateTime(), sc.LastInvokeTime);
+                    Assert.Equal(sc.LastInvokeTime.ToString("dd/MM/yy HH:mm:ss"), item.SubItems[2].Text);
+                    Select(ui, null);
+                    ui.ShowToolStripMenuItem.PerformClick();
+                },
+                ui => Assert.Equal("Schedule not found !", CloseMessageBox()));
+        }
+
+        [Fact]
+        public void ExecuteRunsActionThenPostActionAndUpdatesLastRun() {
+            string note = Path.Combine(s_temp, "scheduler-note.txt"), log = Path.Combine(s_temp, "scheduler-log.txt");
+            File.Delete(note);
+            File.Delete(log);
+            Drive(ui => AddTask(ui, "Executed", 2),
+                ui => { Select(ui, "Executed"); ui.ExecuteTaskToolStripMenuItem.PerformClick(); },
+                ui => {
+                    ListViewItem item = Select(ui, "Executed");
+                    Schedule sc = Scheduler.GetSchedule("Executed");
+                    Assert.Equal("Written by the scheduler", File.ReadAllText(note));
+                    Assert.StartsWith("Task run at ", File.ReadAllText(log));
+                    Assert.Equal(sc.LastInvokeTime.ToString("dd/MM/yy HH:mm:ss"), item.SubItems[2].Text);
+                    Assert.Equal(sc.NextInvokeTime.ToString("dd/MM/yy HH:mm:ss"), item.SubItems[3].Text);
+                });
+        }
+
+        [Fact]
+        public void DeleteRemovesTheTask() {
+            Drive(ui => AddTask(ui, "Deleted", 0),
+                ui => { Select(ui, "Deleted"); ui.DeleteToolStripMenuItem.PerformClick(); },
+                ui => {
+                    Assert.Null(Scheduler.GetSchedule("Deleted"));
+                    Assert.Null(Select(ui, "Deleted"));
+                });
+        }
+
+        [Fact]
+        public void SettingsOkKeepsTheValueThatTheTaskRunsWith() {
+            string note = Path.Combine(s_temp, "scheduler-note.txt");
+            Drive(ui => ui.InsertToolStripMenuItem.PerformClick(),
+                ui => ui.btnParameters.PerformClick(),
+                ui => SetParameter("Text", "Edited in the grid", true),
+                ui => ui.btnParameters.PerformClick(),
+                ui => SetParameter("Text", "Cancelled", false),
+                ui => { ui.txtName.Text = "Configured"; ui.btnUpdate.PerformClick(); },
+                ui => { Select(ui, "Configured"); ui.ExecuteTaskToolStripMenuItem.PerformClick(); },
+                ui => Assert.Equal("Edited in the grid", File.ReadAllText(note)));
+        }
+
+        /// <summary>
+        /// Edits a parameter in the open settings dialog as its grid does, then confirms or cancels
+        /// </summary>
+        private static void SetParameter(string name, object value, bool ok) {
+            ActionParameterUI settings = Application.OpenForms.OfType<ActionParameterUI>().Single();
+            object edited = settings.Properties.SelectedObject;
+            TypeDescriptor.GetProperties(edited)[name].SetValue(edited, value);
+            (ok ? settings.OK_Button : settings.Cancel_Button).PerformClick();
+        }
+    }
+}
