@@ -14,6 +14,7 @@ using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
+using System.Xml.Linq;
 using Xunit;
 
 namespace EventScheduler.Tests {
@@ -41,11 +42,14 @@ namespace EventScheduler.Tests {
             Exception error = null;
             var done = new ManualResetEventSlim();
             var queue = new Queue<Action<SchedulerUI>>(steps.Concat(new Action<SchedulerUI>[] { ui => ui.Close() }));
+            int running = 0;
             EventHandler idle = (sender, e) => {
                 SchedulerUI ui = Application.OpenForms.OfType<SchedulerUI>().FirstOrDefault();
-                if (ui == null || queue.Count == 0)
+                // a running step holds one open form beside the dialog: its message box or settings dialog
+                if (ui == null || queue.Count == 0 || Application.OpenForms.Count != running + 1)
                     return;
                 try {
+                    running++;
                     queue.Dequeue()(ui);
                 }
                 catch (Exception ex) {
@@ -53,6 +57,9 @@ namespace EventScheduler.Tests {
                     queue.Clear();
                     foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
                         form.Close();
+                }
+                finally {
+                    running--;
                 }
                 ui.BeginInvoke(new Action(() => { }));
             };
@@ -198,22 +205,96 @@ namespace EventScheduler.Tests {
             string note = Path.Combine(s_temp, "scheduler-note.txt");
             Drive(ui => ui.InsertToolStripMenuItem.PerformClick(),
                 ui => ui.btnParameters.PerformClick(),
-                ui => SetParameter("Text", "Edited in the grid", true),
+                ui => CloseSettings(true, "Text", "Edited in the grid"),
                 ui => ui.btnParameters.PerformClick(),
-                ui => SetParameter("Text", "Cancelled", false),
+                ui => CloseSettings(false, "Text", "Cancelled"),
                 ui => { ui.txtName.Text = "Configured"; ui.btnUpdate.PerformClick(); },
                 ui => { Select(ui, "Configured"); ui.ExecuteTaskToolStripMenuItem.PerformClick(); },
                 ui => Assert.Equal("Edited in the grid", File.ReadAllText(note)));
         }
 
+        [Fact]
+        public void EachParameterTypeGetsItsEditorOrMask() {
+            Drive(ui => ui.InsertToolStripMenuItem.PerformClick(),
+                ui => ui.btnParameters.PerformClick(),
+                ui => {
+                    PropertyDescriptorCollection properties = CloseSettings(false);
+                    Assert.Equal("Write a note settings", properties["Text"].Category);
+                    Assert.Null(properties["File name"].GetEditor(typeof(UITypeEditor)));
+                    Assert.IsAssignableFrom<FolderNameEditor>(properties["Folder"].GetEditor(typeof(UITypeEditor)));
+                    Assert.IsType<MultilineStringEditor>(properties["Text"].GetEditor(typeof(UITypeEditor)));
+                },
+                ui => ui.btnPostActionParameter.PerformClick(),
+                ui => {
+                    PropertyDescriptorCollection properties = CloseSettings(false);
+                    Assert.IsAssignableFrom<FileNameEditor>(properties["Log file"].GetEditor(typeof(UITypeEditor)));
+                    Assert.True(properties["Signing key"].Attributes.OfType<PasswordPropertyTextAttribute>().Single().Password);
+                    Assert.False(properties["Log file"].Attributes.OfType<PasswordPropertyTextAttribute>().Single().Password);
+                    ui.cmbPostAction.SelectedIndex = 1;
+                    Assert.False(ui.btnPostActionParameter.Enabled);
+                    ui.btnBack.PerformClick();
+                });
+        }
+
         /// <summary>
-        /// Edits a parameter in the open settings dialog as its grid does, then confirms or cancels
+        /// Edits a parameter in the open settings dialog as its grid does, closes it with OK or Cancel,
+        /// and returns the properties that the grid showed
         /// </summary>
-        private static void SetParameter(string name, object value, bool ok) {
+        private static PropertyDescriptorCollection CloseSettings(bool ok, string name = null, object value = null) {
             ActionParameterUI settings = Application.OpenForms.OfType<ActionParameterUI>().Single();
             object edited = settings.Properties.SelectedObject;
-            TypeDescriptor.GetProperties(edited)[name].SetValue(edited, value);
+            PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(edited);
+            if (name != null)
+                properties[name].SetValue(edited, value);
             (ok ? settings.OK_Button : settings.Cancel_Button).PerformClick();
+            return properties;
+        }
+
+        [Fact]
+        public void CloseWritesTheTasksToXml() {
+            string xml = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schedules.xml");
+            File.Delete(xml);
+            Drive(ui => AddTask(ui, "Saved", 4), ui => ui.OK_Button.PerformClick());
+            XElement saved = XElement.Load(xml).Elements("Schedule").Single(e => (string)e.Attribute("Name") == "Saved");
+            Assert.Equal("Monthly", (string)saved.Attribute("Type"));
+            Assert.Equal("Write a note", (string)saved.Element("Action").Attribute("Text"));
+            Assert.Equal(new[] { "Folder", "File name", "Text" }, saved.Element("Action").Elements().Select(p => (string)p.Attribute("Name")));
+            Assert.Equal("PasswordActionParameter", (string)saved.Element("PostAction").Elements().Last().Attribute("Type"));
+        }
+
+        [Fact]
+        public void TaskRunsByItselfOnceItsTimeComes() {
+            string done = Path.Combine(s_temp, "scheduler-done.txt");
+            File.Delete(done);
+            Drive(ui => {
+                    ui.InsertToolStripMenuItem.PerformClick();
+                    ui.txtName.Text = "Due";
+                    ui.dtStartTime.Value = DateTime.Now;
+                    ui.cmbPostAction.SelectedIndex = 1;
+                    ui.btnUpdate.PerformClick();
+                },
+                ui => Assert.True(SpinWait.SpinUntil(() => Scheduler.GetSchedule("Due").LastInvokeTime != new DateTime(), 5000)),
+                ui => {
+                    Schedule sc = Scheduler.GetSchedule("Due");
+                    DateTime lastRun = sc.LastInvokeTime;
+                    Assert.True(File.Exists(done));
+                    Assert.Equal(lastRun.ToString("dd/MM/yy HH:mm:ss"), Select(ui, "Due").SubItems[2].Text);
+                    Thread.Sleep(1500);
+                    Assert.Equal(lastRun, sc.LastInvokeTime);
+                });
+        }
+
+        [Fact]
+        public void DraggingThePanelsAndTitlesRunsThroughUser32() {
+            Drive(ui => {
+                object mouseDown = typeof(Control).GetField("MouseDownEvent", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                foreach (Control c in new Control[] { ui.panelTasks, ui.lblTitleListPane, ui.panelTask, ui.TableLayoutPanel, ui.lblTitleDetailsPane }) {
+                    var events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(c);
+                    var handler = (MouseEventHandler)events[mouseDown];
+                    Assert.NotNull(handler);
+                    handler(c, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                }
+            });
         }
     }
 }
