@@ -35,8 +35,10 @@ namespace SchedulerExample {
                 new ActionParameter("Signing key", "secret", ActionParameterType.PasswordActionParameter) },
                 p => {
                     string line = "Task run at " + DateTime.Now.ToString("s");
-                    byte[] hash = new HMACSHA256(Encoding.UTF8.GetBytes((string)p[1].Value)).ComputeHash(Encoding.UTF8.GetBytes(line));
-                    File.AppendAllText((string)p[0].Value, line + " " + BitConverter.ToString(hash).Replace("-", "") + Environment.NewLine);
+                    using (HMACSHA256 hmac = new HMACSHA256(Encoding.UTF8.GetBytes((string)p[1].Value))) {
+                        byte[] hash = hmac.ComputeHash(Encoding.UTF8.GetBytes(line));
+                        File.AppendAllText((string)p[0].Value, line + " " + BitConverter.ToString(hash).Replace("-", "") + Environment.NewLine);
+                    }
                 }));
             Scheduler.PostActions.Add(new FileAction("Write the done file", null,
                 p => File.WriteAllText(Path.Combine(temp, "scheduler-done.txt"), DateTime.Now.ToString("s"))));

@@ -170,7 +170,17 @@ namespace EventScheduler.Tests {
                     Select(ui, null);
                     ui.ShowToolStripMenuItem.PerformClick();
                 },
-                ui => Assert.Equal("Schedule not found !", CloseMessageBox()));
+                ui => Assert.Equal("Schedule not found !", CloseMessageBox()),
+                // an edit that fails keeps the task: "At regular intervals", then a name already held
+                ui => AddTask(ui, "Held", 0),
+                ui => { Select(ui, "Edited"); ui.ShowToolStripMenuItem.PerformClick(); ui.cmbType.SelectedIndex = 1; ui.btnUpdate.PerformClick(); },
+                ui => Assert.Equal("Schedules at regular intervals are not supported!", CloseMessageBox()),
+                ui => { ui.cmbType.SelectedIndex = 0; ui.txtName.Text = "Held"; ui.btnUpdate.PerformClick(); },
+                ui => Assert.Equal("A task named 'Held' already exists!", CloseMessageBox()),
+                ui => {
+                    Assert.IsType<WeeklySchedule>(Scheduler.GetSchedule("Edited"));
+                    Assert.NotNull(Select(ui, "Edited"));
+                });
         }
 
         [Fact]
@@ -273,7 +283,7 @@ namespace EventScheduler.Tests {
                     ui.cmbPostAction.SelectedIndex = 1;
                     ui.btnUpdate.PerformClick();
                 },
-                ui => Assert.True(SpinWait.SpinUntil(() => Scheduler.GetSchedule("Due").LastInvokeTime != new DateTime(), 5000)),
+                ui => Assert.True(SpinWait.SpinUntil(() => { Application.DoEvents(); return Select(ui, "Due").SubItems[2].Text != ""; }, 5000)),
                 ui => {
                     Schedule sc = Scheduler.GetSchedule("Due");
                     DateTime lastRun = sc.LastInvokeTime;

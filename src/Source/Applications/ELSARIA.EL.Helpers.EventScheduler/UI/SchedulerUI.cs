@@ -263,6 +263,7 @@ namespace ELSARIA.EasyList.General.Helpers.EventScheduler {
                 return;
             }
 
+            Schedule edited = SelectedSchedule;
             try {
 
                 Schedule sc = null;
@@ -281,7 +282,7 @@ namespace ELSARIA.EasyList.General.Helpers.EventScheduler {
 
                     case ScheduleType.Interval:
                         //not supported
-                        break;
+                        throw new NotSupportedException("Schedules at regular intervals are not supported!");
 
                     case ScheduleType.Daily:
                         sc = new DailySchedule(txtName.Text, dtStartTime.Value);
@@ -311,6 +312,11 @@ namespace ELSARIA.EasyList.General.Helpers.EventScheduler {
 
             }
             catch (Exception ex) {
+                //the edited schedule was removed before its replacement failed: put it back
+                if (edited != null && Scheduler.GetSchedule(edited.Name) == null) {
+                    Scheduler.AddSchedule(edited, true);
+                    SelectedSchedule = edited;
+                }
                 MessageBox.Show(ex.Message);
             }
 
