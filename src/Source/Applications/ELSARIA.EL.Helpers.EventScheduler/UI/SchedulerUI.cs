@@ -44,8 +44,6 @@ namespace ELSARIA.EasyList.General.Helpers.EventScheduler {
         {
             this.Load += new System.EventHandler(SchedulerUI_Load);
 
-            int i = 0;
-
             //This call is required by the Windows Form Designer.
             InitializeComponent();
 
@@ -56,7 +54,7 @@ namespace ELSARIA.EasyList.General.Helpers.EventScheduler {
             lstTasks.Items.Clear();
             chklstSelectedDays.Items.Clear();
 
-            for (i = 0; i <= 6; i++) {
+            for (int i = 0; i <= 6; i++) {
                 chklstSelectedDays.Items.Add(((System.DayOfWeek)i).ToString());
                 chklstSelectedDays.SetItemChecked(i, true);
             }
@@ -368,7 +366,6 @@ namespace ELSARIA.EasyList.General.Helpers.EventScheduler {
 
         private void LoadSettings(ActionParameter[] actions, string category) {
             ActionParameterUI parameterForm = new ActionParameterUI();
-            int i = 0;
 
             Dna2.Forms.PropertyGridEx actionPropertyGrid = parameterForm.Properties;
             actionPropertyGrid.Item.Clear();
@@ -395,7 +392,7 @@ namespace ELSARIA.EasyList.General.Helpers.EventScheduler {
             actionPropertyGrid.Refresh();
 
             if (parameterForm.ShowDialog(this) == DialogResult.OK) {
-                for (i = 0; i <= Information.UBound(actions); i++) {
+                for (int i = 0; i <= Information.UBound(actions); i++) {
                     actions[i].Value = actionPropertyGrid.Item[i].Value;
                 }
             }
